@@ -1,0 +1,32 @@
+using System;
+using System.Windows.Input;
+using BA.ViewModels;
+
+namespace BA.Commands
+{
+    /// <summary>
+    /// Always executable, and CanExecuteChanged is never raised. The command parameter is ignored;
+    /// Execute calls OnRetry.
+    /// </summary>
+    public class FinalPageRetryCommand : ICommand
+    {
+        private FinalPageViewModel _model;
+
+        public FinalPageRetryCommand(FinalPageViewModel model)
+        {
+            _model = model;
+        }
+
+        public event EventHandler CanExecuteChanged;
+
+        public bool CanExecute(object parameter)
+        {
+            return true;
+        }
+
+        public void Execute(Object paramenter)
+        {
+            _model.OnRetry();
+        }
+    }
+}
