@@ -2,7 +2,6 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Reflection;
-using BA.Properties;
 using BA.Views;
 
 namespace BA.Tools

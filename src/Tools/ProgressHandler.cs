@@ -122,8 +122,8 @@ namespace BA.Tools
                 _progress = value;
 
                 var progressText = Localization.GetString((BootstrapperLaunchActionHandler.IsInstallEnabled())
-                    ? Enums.LOCALIZATION_KEY.PROGRESS_INSTALLATION_TEXT
-                    : Enums.LOCALIZATION_KEY.PROGRESS_UNINSTALLATION_TEXT);
+                    ? Enums.LOCALIZATION_KEY.INSTALLING
+                    : Enums.LOCALIZATION_KEY.UNINSTALLING);
 
                 // Below 80 only the install or uninstall text shows; at 80 the hint is appended,
                 // e.g. 79 gives the plain text and 80 gives "text hint".

@@ -9,7 +9,8 @@ using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Shell;
 using BA.Tools;
-using BA.Tools.Enums;
+using Localization = BA.Tools.Localization;
+using static BA.Tools.Enums;
 using BA.ViewModels;
 using BA.Views;
 using WixToolset.BootstrapperApplicationApi;
@@ -616,7 +617,7 @@ namespace BA.ViewModels
             Bootstrapper.ExecuteComplete += OnExecuteComplete;
             Bootstrapper.ExecuteMsiMessage += OnExecuteMsiMessage;
             Bootstrapper.Error += OnError;
-            Bootstrapper.Progress += delegate (object sender, ProgressEventArgs args) { args.Cancel = CheckCanceled; };
+            Bootstrapper.Progress += delegate (object sender, WixToolset.BootstrapperApplicationApi.ProgressEventArgs args) { args.Cancel = CheckCanceled; };
             Bootstrapper.LaunchApprovedExeBegin += delegate (object sender, LaunchApprovedExeBeginEventArgs args) { args.Cancel = CheckCanceled; };
             Bootstrapper.RegisterBegin += delegate (object sender, RegisterBeginEventArgs args) { args.Cancel = CheckCanceled; };
             Bootstrapper.ElevateBegin += delegate (object sender, ElevateBeginEventArgs args) { args.Cancel = CheckCanceled; };
@@ -940,13 +941,13 @@ namespace BA.ViewModels
                 string url = EvvaTra.BootstrapperEngine.GetVariableString("LanmezaSetupUrl");
                 EvvaTra.TrackDebug("Download URL = " + url);
 
-                string cdnStatus = NetworkInfo.GetUrlStatus(url);
+                int cdnStatus = NetworkInfo.GetUrlStatus(url);
                 EvvaTra.TrackDebug($"Cdn status = {cdnStatus}");
 
-                string siteStatus = NetworkInfo.GetUrlStatus("https://www.messenger.example");
+                int siteStatus = NetworkInfo.GetUrlStatus("https://www.messenger.example");
                 EvvaTra.TrackDebug($"messenger.example status = {siteStatus}");
 
-                string googleStatus = NetworkInfo.GetUrlStatus("https://google.com");
+                int googleStatus = NetworkInfo.GetUrlStatus("https://google.com");
                 EvvaTra.TrackDebug($"google.com status = {googleStatus}");
             }
             catch (Exception ex)
@@ -1129,9 +1130,10 @@ namespace BA.ViewModels
             _restartResult = args.Restart;
             // The BalRetry package is closed only when no restart was started and the user has not
             // cancelled.
-            if (ApplyRestart.RestartInitiated != args.Restart && !CheckCanceled)
+            if (ApplyRestart.RestartInitiated != args.Restart && !CheckCanceled
+                && BalRetry.BalRetryEndPackage(BALRETRY_TYPE.EXECUTE, args.PackageId, "", args.Status) == Result.Retry)
             {
-                BalRetry.BalRetryEndPackage(BALRETRY_TYPE.EXECUTE, args.PackageId, "", args.Status);
+                args.Action = BOOTSTRAPPER_EXECUTEPACKAGECOMPLETE_ACTION.Retry;
             }
         }
 

@@ -1,5 +1,6 @@
 using BA.Commands;
 using BA.Tools;
+using Localization = BA.Tools.Localization;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using System.Windows;

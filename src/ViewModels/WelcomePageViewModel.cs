@@ -1,5 +1,6 @@
 using BA.Commands;
 using BA.Tools;
+using Localization = BA.Tools.Localization;
 using System.Windows;
 using System.Windows.Input;
 using WixToolset.BootstrapperApplicationApi;
