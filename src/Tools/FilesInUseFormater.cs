@@ -25,14 +25,14 @@ namespace BA.Tools
                         {
                             break;
                         }
-                        result.Add(pid, files[i + 1]);
+                        result.Add(int.Parse(files[i]), files[i + 1]);
                     }
                 }
                 else if (int.TryParse(files[1], out pid))
                 {
                     for (int i = 0; i < files.Count; i += 2)
                     {
-                        result.Add(pid, files[i]);
+                        result.Add(int.Parse(files[i + 1]), files[i]);
                     }
                 }
                 else
