@@ -16,3 +16,5 @@ using System.Runtime.InteropServices;
 
 [assembly: AssemblyVersion("28.5.1.0")]
 [assembly: AssemblyFileVersion("28.5.1.0")]
+
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("EvvaTra.Tests")]
