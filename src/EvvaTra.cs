@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Threading;
+using BA.Tools;
 using BA.ViewModels;
 using BA.Views;
 using WixToolset.BootstrapperApplicationApi;
@@ -25,6 +26,9 @@ public class EvvaTra : BootstrapperApplication
     protected override void Run()
     {
         BootstrapperDispatcher = Dispatcher.CurrentDispatcher;
+        // The progress page's brushes belong to the thread that first touches ProgressHandler, and
+        // the engine's callbacks arrive on other threads, so it is created here on the UI thread.
+        _ = ProgressHandler.Instance;
         var model = new MainWindowModel(this);
         EvvaTraView = new MainWindow(model);
 
