@@ -36,7 +36,6 @@ namespace WixToolset.BootstrapperApplicationApi
         public static void Run(BootstrapperApplication application)
         {
             var command = new Command();
-            var engine = new Engine(application);
             foreach (string arg in Environment.GetCommandLineArgs())
             {
                 string option = arg.ToLowerInvariant();
@@ -52,14 +51,8 @@ namespace WixToolset.BootstrapperApplicationApi
                 {
                     command.Display = Display.None;
                 }
-                else if (!arg.StartsWith("/") && arg.IndexOf('=') > 0)
-                {
-                    // NAME=value sets a variable, as a bundle's command line does.
-                    int split = arg.IndexOf('=');
-                    engine.Variables[arg.Substring(0, split)] = arg.Substring(split + 1);
-                }
             }
-            application.Start(new CreateEventArgs(engine, command));
+            application.Start(new CreateEventArgs(new Engine(application), command));
         }
     }
 
@@ -89,7 +82,6 @@ namespace WixToolset.BootstrapperApplicationApi
 
         public void Plan(LaunchAction action)
         {
-            Log(LogLevel.Standard, "Plan " + action);
             Task.Run(() => _application.RaisePlan());
         }
 
