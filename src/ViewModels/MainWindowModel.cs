@@ -318,7 +318,10 @@ namespace BA.ViewModels
 
         public async void ExitExecuteAsync()
         {
-            await CancelAsync();
+            if (await CancelAsync() == Result.Yes)
+            {
+                await OnCloseAsync();
+            }
         }
 
         public void OnRetry()
