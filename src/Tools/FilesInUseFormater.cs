@@ -19,7 +19,7 @@ namespace BA.Tools
             {
                 if (int.TryParse(files[0], out int pid))
                 {
-                    for (int i = 0; i < files.Count; i += 2)
+                    for (int i = 0; i + 1 < files.Count; i += 2)
                     {
                         if (string.IsNullOrWhiteSpace(files[i]))
                         {
@@ -28,9 +28,9 @@ namespace BA.Tools
                         result.Add(int.Parse(files[i]), files[i + 1]);
                     }
                 }
-                else if (int.TryParse(files[1], out pid))
+                else if (files.Count > 1 && int.TryParse(files[1], out pid))
                 {
-                    for (int i = 0; i < files.Count; i += 2)
+                    for (int i = 0; i + 1 < files.Count; i += 2)
                     {
                         result.Add(int.Parse(files[i + 1]), files[i]);
                     }

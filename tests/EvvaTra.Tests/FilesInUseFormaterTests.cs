@@ -18,5 +18,18 @@ namespace EvvaTra.Tests
             Assert.Equal(expected, pidSecond);
             Assert.Equal(new Dictionary<int, string> { { 1234, "app.exe" }, { -1, "other.exe" } }, pidInText);
         }
+
+        [Fact]
+        public void AnEntryWithoutItsPairIsLeftOut()
+        {
+            var pidFirst = FilesInUseFormater.FormatFileInUseList(new List<string> { "1234", "app.exe", "5678" });
+            var pidSecond = FilesInUseFormater.FormatFileInUseList(new List<string> { "app.exe", "1234", "other.exe" });
+            var single = FilesInUseFormater.FormatFileInUseList(new List<string> { "app.exe" });
+
+            var expected = new Dictionary<int, string> { { 1234, "app.exe" } };
+            Assert.Equal(expected, pidFirst);
+            Assert.Equal(expected, pidSecond);
+            Assert.Empty(single);
+        }
     }
 }
