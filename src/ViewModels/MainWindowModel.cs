@@ -865,8 +865,9 @@ namespace BA.ViewModels
         private void OnPlanComplete(object sender, PlanCompleteEventArgs args) 
         {
             EvvaTra.TrackDebug(MethodBase.GetCurrentMethod().Name + " status = " + args.Status + " result = " + args.HResult);
-            // If planning fails, nothing is applied and the state is not changed here. A failure
-            // to change the working directory is ignored and does not stop Apply.
+            // If planning fails, nothing is applied and the final page shows the status, as after a
+            // failed detect. A failure to change the working directory is ignored and does not
+            // stop Apply.
             if (Hresult.Succeeded(args.Status))
             {
                 State = BA_STATE.BA_STATE_PLANNED;
@@ -878,6 +879,12 @@ namespace BA.ViewModels
                 { 
                 }
                 EvvaTra.BootstrapperEngine.Apply(MainWindow.ViewWindowHandle);
+            }
+            else
+            {
+                State = BA_STATE.BA_STATE_FAILED;
+                EvvaTra.TrackDebug("Planning failed with error " + args.Status);
+                SelectedViewModel = new FinalPageViewModel(this, args.Status.ToString());
             }
         }
 
