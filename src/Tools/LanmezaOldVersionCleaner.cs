@@ -73,7 +73,9 @@ namespace BA.Tools
                 File.WriteAllText(tempScriptPath, scriptContent);
 
                 // Doubling single quotes keeps a quote in the temp path from closing the
-                // single-quoted argument list of the outer command.
+                // single-quoted argument list of the outer command. The double quotes around the
+                // path are written as \" so that the outer PowerShell's command-line parsing keeps
+                // them, and a path with a space stays one argument of -File.
                 string quotedScriptPath = tempScriptPath.Replace("'", "''");
                 // This non-elevated PowerShell starts an elevated one through RunAs. Because of
                 // -Wait it stays alive until the script ends, so WaitForExit covers the whole
@@ -81,7 +83,7 @@ namespace BA.Tools
                 ProcessStartInfo psi = new ProcessStartInfo
                 {
                     FileName = "powershell.exe",
-                    Arguments = "Start-Process powershell -ArgumentList '-NoProfile -ExecutionPolicy Bypass -File \"" + quotedScriptPath + "\"' -Verb RunAs -WindowStyle Hidden -Wait",
+                    Arguments = "Start-Process powershell -ArgumentList '-NoProfile -ExecutionPolicy Bypass -File \\\"" + quotedScriptPath + "\\\"' -Verb RunAs -WindowStyle Hidden -Wait",
                     UseShellExecute = false,
                     RedirectStandardOutput = false,
                     RedirectStandardError = false,
