@@ -1082,7 +1082,7 @@ namespace BA.ViewModels
 
                 // A retry must not leave a message behind, or IsApplyFailed would still report
                 // failure.
-                if (result == Result.Retry)
+                if (result == Result.Retry || result == Result.TryAgain)
                 {
                     _errorMessage = string.Empty;
                 }

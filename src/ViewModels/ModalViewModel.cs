@@ -201,7 +201,7 @@ namespace BA.ViewModels
                     middleButtonText = Localization.GetString(Enums.LOCALIZATION_KEY.RETRY);
                     rightButtonText = Localization.GetString(Enums.LOCALIZATION_KEY.CONTINUE);
                     leftButtonResult = Result.Cancel;
-                    middleButtonResult = Result.Retry;
+                    middleButtonResult = Result.TryAgain;
                     rightButtonResult = Result.Continue;
                     break;
                 default:
