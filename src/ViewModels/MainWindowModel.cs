@@ -343,9 +343,10 @@ namespace BA.ViewModels
                 Process[] msiExecProcesses = Process.GetProcessesByName("msiexec");
                 string condition = string.Join(" OR ",
                     msiExecProcesses.Select(p => $"ProcessId = {p.Id}"));
-                ManagementObjectSearcher searcher = new ManagementObjectSearcher(
-                    $"SELECT CommandLine FROM Win32_Process WHERE {condition}");
-                foreach (ManagementObject obj in searcher.Get())
+                using (ManagementObjectSearcher searcher = new ManagementObjectSearcher(
+                    $"SELECT CommandLine FROM Win32_Process WHERE {condition}"))
+                using (ManagementObjectCollection processes = searcher.Get())
+                foreach (ManagementObject obj in processes)
                 {
                     if (obj["CommandLine"] != null)
                     {
