@@ -58,7 +58,12 @@ namespace BA.Tools
 
             try
             {
-                return new Bitmap(System.Drawing.Icon.FromHandle(hIcon).ToBitmap(), 32, 32);
+                // The icon only borrows the handle, so disposing it leaves the window's icon alone.
+                using (var icon = System.Drawing.Icon.FromHandle(hIcon))
+                using (var bitmap = icon.ToBitmap())
+                {
+                    return new Bitmap(bitmap, 32, 32);
+                }
             }
             catch (Exception e)
             {

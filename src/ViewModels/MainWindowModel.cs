@@ -1344,8 +1344,10 @@ namespace BA.ViewModels
                     {
                         try
                         {
-                            Image icon = WindowIconsProvider.GetSmallWindowIcon(p.MainWindowHandle);
-                            item.Icon = WindowIconsProvider.Convert(icon);
+                            using (Image icon = WindowIconsProvider.GetSmallWindowIcon(p.MainWindowHandle))
+                            {
+                                item.Icon = WindowIconsProvider.Convert(icon);
+                            }
                             break;
                         }
                         catch (Exception)
