@@ -93,17 +93,19 @@ namespace BA.Tools
             if (lang == "en") return str;
 
             Uri xtsUri = new Uri(string.Format("/EvvaTra;Component/Resources/Translations/main_{0}.ts", lang), UriKind.Relative);
-            var resourceStream = Application.GetResourceStream(xtsUri);
 
             try
             {
-                // The parsed document is kept per resource URI, so it is re-parsed only when the
-                // language changes.
+                // The parsed document is kept per resource URI, so the resource is opened and
+                // parsed only when the language changes.
                 if (_xUri != xtsUri)
                 {
                     _xUri = xtsUri;
                     _xDoc = new XmlDocument();
-                    _xDoc.Load(resourceStream.Stream);
+                    using (var resourceStream = Application.GetResourceStream(xtsUri).Stream)
+                    {
+                        _xDoc.Load(resourceStream);
+                    }
                 }
 
                 foreach (XmlNode context in _xDoc.SelectNodes("TS/context"))
