@@ -66,11 +66,11 @@ namespace BA.ViewModels
                 // first event, because of the else.
                 if ((int)_state < (int)BA_STATE.BA_STATE_APPLYING && (int)value >= (int)BA_STATE.BA_STATE_APPLYING)
                 {
-                    EnableCloseButton();
+                    DisableCloseButton();
                 }
                 else if ((int)_state < (int)BA_STATE.BA_STATE_APPLIED && (int)value >= (int)BA_STATE.BA_STATE_APPLIED)
                 {
-                    DisableCloseButton();
+                    EnableCloseButton();
                 }
                 _state = value;
                 OnPropertyChanged(nameof(State));
@@ -627,7 +627,7 @@ namespace BA.ViewModels
             Bootstrapper.ElevateBegin += delegate (object sender, ElevateBeginEventArgs args) { args.Cancel = CheckCanceled; };
         }
 
-        private void EnableCloseButton()
+        private void DisableCloseButton()
         {
             Invoke(() =>
             {
@@ -640,7 +640,7 @@ namespace BA.ViewModels
             });
         }
 
-        private void DisableCloseButton()
+        private void EnableCloseButton()
         {
             Invoke(() =>
             {
