@@ -445,11 +445,10 @@ namespace BA.ViewModels
                 IsCancelConfirmed = true;
                 Invoke(() =>
                 {
-                    var r = CloseEvent;
-                    if (r != null)
+                    var handler = CloseEvent;
+                    if (handler != null)
                         {
-                        var arge = new CloseEventArgs();
-                        r(this, arge);
+                        handler(this, new CloseEventArgs());
                         }
                 });
             }
@@ -466,12 +465,11 @@ namespace BA.ViewModels
             if (State < BA_STATE.BA_STATE_APPLYING || State >= BA_STATE.BA_STATE_APPLIED)
             {
                 IsCancelConfirmed = true;
-                var r = CloseEvent;
+                var handler = CloseEvent;
 
-                if (r != null)
+                if (handler != null)
                 {
-                    var arge = new CloseEventArgs();
-                    r(this, arge);
+                    handler(this, new CloseEventArgs());
                 }
             }
             else
@@ -631,11 +629,10 @@ namespace BA.ViewModels
         {
             Invoke(() =>
             {
-                var r = EnableCloseButtonEvent;
-                if (r != null)
+                var handler = EnableCloseButtonEvent;
+                if (handler != null)
                 {
-                    var ebce = new EnableCloseButtonEventArgs(false);
-                    r(this, ebce);
+                    handler(this, new EnableCloseButtonEventArgs(false));
                 }
             });
         }
@@ -644,11 +641,10 @@ namespace BA.ViewModels
         {
             Invoke(() =>
             {
-                var r = EnableCloseButtonEvent;
-                if (r != null)
+                var handler = EnableCloseButtonEvent;
+                if (handler != null)
                 {
-                    var ebce = new EnableCloseButtonEventArgs(true);
-                    r(this, ebce);
+                    handler(this, new EnableCloseButtonEventArgs(true));
                 }
             });
         }
