@@ -27,7 +27,7 @@ namespace BA.Commands
             return true;
         }
 
-        public void Execute(Object paramenter)
+        public void Execute(Object parameter)
         {
             _model.OnButtonClicked(_result);
         }

@@ -24,7 +24,7 @@ namespace BA.Commands
             return true;
         }
 
-        public void Execute(Object paramenter)
+        public void Execute(Object parameter)
         {
             _model.Execute();
         }

@@ -158,7 +158,7 @@ namespace BA.ViewModels
                     // During rollback this reads false even after a confirmed cancel. Every engine
                     // callback that copies CheckCanceled into args.Cancel therefore lets rollback
                     // run to completion.
-                    return !IsRolllBack && _isCancelled;
+                    return !IsRollBack && _isCancelled;
                 }
             }
             set
@@ -191,7 +191,7 @@ namespace BA.ViewModels
             }
         }
 
-        private bool IsRolllBack
+        private bool IsRollBack
         {
             get
             {
@@ -1041,14 +1041,14 @@ namespace BA.ViewModels
                     1714
                 };
 
-                bool suceedded = false;
+                bool succeeded = false;
 
                 if (cleanupErrors.Contains(args.ErrorCode))
                 {
                     if (!LanmezaOldVersionCleaner.Uninstalled)
                     {
-                        suceedded = LanmezaOldVersionCleaner.DeleteLanmeza();
-                        if (suceedded)
+                        succeeded = LanmezaOldVersionCleaner.DeleteLanmeza();
+                        if (succeeded)
                         {
                             EvvaTra.TrackDebug(MethodBase.GetCurrentMethod().Name + " Succesfully cleanUp old version");
                             _forceRetry = true;
@@ -1068,7 +1068,7 @@ namespace BA.ViewModels
 
                 // The modal shows the engine message, or a localized fallback when that message is
                 // empty. Its buttons follow the engine's UIHint.
-                if (!suceedded)
+                if (!succeeded)
                 {
                     BalRetry.BalRetryErrorOccurred(args.PackageId, args.ErrorCode);
                     _errorMessage = args.ErrorMessage.Length == 0 ? Localization.GetString(LOCALIZATION_KEY.ONE_OR_MORE_ISSUES) : args.ErrorMessage;
