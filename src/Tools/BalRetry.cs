@@ -112,7 +112,7 @@ namespace BA.Tools
             }
             else if (error < 0 && _retryInfo[intRetryType].Retries < MaxRetries && IsActiveRetryEntry(retryType, packageId, payloadId))
             {
-                if ((int)Enums.BALRETRY_TYPE.CACHE == (int)retryType)
+                if (Enums.BALRETRY_TYPE.CACHE == retryType)
                 {
                     // Cache failures are retried for every code except these four.
                     if (unchecked((int)0x80070642) != error &&
@@ -126,7 +126,7 @@ namespace BA.Tools
                 else if (Enums.BALRETRY_TYPE.EXECUTE == retryType)
                 {
                     // Execute failures are retried only for the codes handled below.
-                    if ((int)Hresult.ERROR_INSTALL_SERVICE_FAILURE == error)
+                    if (Hresult.ERROR_INSTALL_SERVICE_FAILURE == error)
                     {
                         result = Result.Retry;
                     }
@@ -160,7 +160,7 @@ namespace BA.Tools
                             result = Result.Retry;
                         }
                     }
-                    else if ((int)Hresult.ERROR_INSTALL_ALREADY_RUNNING == error)
+                    else if (Hresult.ERROR_INSTALL_ALREADY_RUNNING == error)
                     {
                         result = Result.Retry;
                     }

@@ -39,7 +39,7 @@ namespace BA.Tools
         static string GetSystemMessage(uint messageId)
         {
             var pBuffer = System.IntPtr.Zero;
-            uint dwFlags = (uint)(FORMAT_MESSAGE_ALLOCATE_BUFFER | FORMAT_MESSAGE_IGNORE_INSERTS | FORMAT_MESSAGE_FROM_SYSTEM);
+            uint dwFlags = FORMAT_MESSAGE_ALLOCATE_BUFFER | FORMAT_MESSAGE_IGNORE_INSERTS | FORMAT_MESSAGE_FROM_SYSTEM;
             uint dwLanguageId = LANG_ENGLISH;
 
             uint dwResult = FormatMessage(dwFlags, System.IntPtr.Zero, messageId, dwLanguageId, out pBuffer, default, System.IntPtr.Zero);

@@ -64,11 +64,11 @@ namespace BA.ViewModels
                 // the state moves upward across APPLYING or APPLIED. Moving backward raises
                 // nothing. A single jump from below APPLYING to APPLIED or later raises only the
                 // first event, because of the else.
-                if ((int)_state < (int)BA_STATE.BA_STATE_APPLYING && (int)value >= (int)BA_STATE.BA_STATE_APPLYING)
+                if (_state < BA_STATE.BA_STATE_APPLYING && value >= BA_STATE.BA_STATE_APPLYING)
                 {
                     DisableCloseButton();
                 }
-                else if ((int)_state < (int)BA_STATE.BA_STATE_APPLIED && (int)value >= (int)BA_STATE.BA_STATE_APPLIED)
+                else if (_state < BA_STATE.BA_STATE_APPLIED && value >= BA_STATE.BA_STATE_APPLIED)
                 {
                     EnableCloseButton();
                 }
@@ -257,7 +257,7 @@ namespace BA.ViewModels
                  EvvaTra.TrackDebug(MethodBase.GetCurrentMethod().Name);
                 // The page opens only when closing before the apply has started with install
                 // enabled. A browser failure is only logged.
-                if (BootstrapperLaunchActionHandler.IsInstallEnabled() && (int)State < (int)BA_STATE.BA_STATE_APPLYING)
+                if (BootstrapperLaunchActionHandler.IsInstallEnabled() && State < BA_STATE.BA_STATE_APPLYING)
                     {
                     Process.Start(new ProcessStartInfo("https://static.messenger.example/before-you-go/?src=fail1.0") { UseShellExecute = true });
                     }
@@ -1106,7 +1106,7 @@ namespace BA.ViewModels
                     ? Localization.GetString(LOCALIZATION_KEY.WARN_CAPTION)
                     : Localization.GetString(LOCALIZATION_KEY.INFO_CAPTION)
                     , args.Message
-                    , (int)args.UIHint
+                    , args.UIHint
                     , this);
                 args.Result = result;
             }

@@ -54,7 +54,7 @@ namespace BA.ViewModels
             }
 
             // For example, 40 of 200 maps to 0.2 × 30 = 6.
-            double percentage = ((double)args.Progress / (double)args.Total) * WIXCACHE_PERCENTAGE;
+            double percentage = ((double)args.Progress / args.Total) * WIXCACHE_PERCENTAGE;
             percentage = Math.Min(percentage, WIXCACHE_PERCENTAGE);
             ProgressHandler.Instance.Progress = Math.Max((int)percentage, ProgressHandler.Instance.Progress);
 
