@@ -176,10 +176,8 @@ namespace BA.Tools
         /// </summary>
         private static bool IsActiveRetryEntry(Enums.BALRETRY_TYPE retryType, string packageId, string payloadId)
         {
-            bool isActive = false;
-
             int intRetryType = (int)retryType;
-            isActive = (!string.IsNullOrEmpty(_retryInfo[intRetryType].Id) && packageId == _retryInfo[intRetryType].Id);
+            bool isActive = (!string.IsNullOrEmpty(_retryInfo[intRetryType].Id) && packageId == _retryInfo[intRetryType].Id);
             if (isActive && !string.IsNullOrEmpty(payloadId))
             {
                 isActive = (!string.IsNullOrEmpty(_retryInfo[intRetryType].PayloadId) && payloadId == _retryInfo[intRetryType].PayloadId);

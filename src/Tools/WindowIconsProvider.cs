@@ -39,7 +39,6 @@ namespace BA.Tools
             {
                 IntPtr ICON_SMALL = new IntPtr(0x00000002);
 
-                hIcon = new IntPtr(0);
                 hIcon = User32ApiProvider.SendMessage(hWnd, WM_GETICON, ICON_SMALL, IntPtr.Zero);
 
                 if (hIcon == IntPtr.Zero)
@@ -48,7 +47,7 @@ namespace BA.Tools
                 if (hIcon == IntPtr.Zero)
                     hIcon = User32ApiProvider.LoadIcon(IntPtr.Zero, (IntPtr)IDI_APPLICATION);
             }
-            catch (Exception e)
+            catch (Exception)
             {
                 return null;
             }
@@ -65,7 +64,7 @@ namespace BA.Tools
                     return new Bitmap(bitmap, 32, 32);
                 }
             }
-            catch (Exception e)
+            catch (Exception)
             {
                 return null;
             }

@@ -308,7 +308,6 @@ namespace BA.ViewModels
                     {
                         LaunchAction action = EvvaTra.Command.Action == LaunchAction.Uninstall ? LaunchAction.Uninstall : LaunchAction.Install;
                         BootstrapperLaunchActionHandler.Action = action;
-                        BootstrapperLaunchActionHandler.Action = action;
                         EvvaTra.TrackDebug(string.Format("Unknown action, try to {0}", BootstrapperLaunchActionHandler.Action));
                         EvvaTra.BootstrapperEngine.Plan(BootstrapperLaunchActionHandler.Action);
                     }
@@ -427,7 +426,7 @@ namespace BA.ViewModels
             // After a confirmed cancel the dialog is not shown again, and callers see Yes at once.
             if (CheckCanceled)
             {
-                return await Task.FromResult(Result.Yes);
+                return Result.Yes;
             }
             Result result = await BA.ViewModels.ModalViewModel.ShowModalAsync(Localization.GetString(LOCALIZATION_KEY.CANCEL_CAPTION)
                 , Localization.GetString(LOCALIZATION_KEY.CANCEL_CONFIRMATION), this);
@@ -574,7 +573,7 @@ namespace BA.ViewModels
             if (State >= BA_STATE.BA_STATE_APPLIED || IsCancelConfirmed)
             {
                 await OnCloseAsync();
-                return await Task.FromResult(Result.No);
+                return Result.No;
             }
             else
             {
@@ -915,8 +914,7 @@ namespace BA.ViewModels
             if ((args.Status < 0) && _downloadRetries.TryGetValue(args.PackageOrContainerId, out int currentRetryCount) && (currentRetryCount < 3))
             {
                 _downloadRetries[args.PackageOrContainerId] = (currentRetryCount + 1);
-                int status = args.Status;
-                switch (status)
+                switch (args.Status)
                 {
                     // For these statuses the engine is not told to retry. The failure goes through
                     // with a message and a retry flag, and the final page can start a new Detect

@@ -155,8 +155,8 @@ namespace BA.ViewModels
             Result leftButtonResult = Result.None;
             Result middleButtonResult = Result.None;
             Result rightButtonResult = Result.None;
-            var answer = buttonFlags & 0x07;
-            switch(answer)
+            var layout = buttonFlags & 0x07;
+            switch(layout)
             {
                 case 0:
                     rightButtonText = Localization.GetString(Enums.LOCALIZATION_KEY.OK);
