@@ -1198,18 +1198,18 @@ namespace BA.ViewModels
                     // alone.
                     switch (args.Status)
                     {
-                        case -2147023271:
+                        case Hresult.ERROR_INSTALL_FORBIDEN_BY_SYSTEM_POLICY:
                             InspectMsiExecCommands();
                             _errorMessage = new System.ComponentModel.Win32Exception(args.Status).Message;
                             break;
-                        case -2147023278:
+                        case Hresult.ERROR_INSTALL_ALREADY_RUNNING:
                             InspectMsiExecCommands();
                             _errorMessage = new System.ComponentModel.Win32Exception(args.Status).Message;
                             break;
-                        case -2147024784:
+                        case Hresult.ERROR_NOT_ENOUGH_SPACE:
                             _errorMessage = new System.ComponentModel.Win32Exception(args.Status).Message;
                             break;
-                        case -2147023295:
+                        case Hresult.ERROR_INSTALL_SERVICE_FAILURE:
                             _errorMessage = new System.ComponentModel.Win32Exception(args.Status).Message;
                             break;
                     }
