@@ -73,7 +73,7 @@ namespace BA.ViewModels
         {
             var model = new ModalViewModel();
 
-            model.MiddleButtonClickedCommand = new RightButtonClickedCommand(model, Result.No);
+            model.MiddleButtonClickedCommand = new MiddleButtonClickedCommand(model, Result.No);
             model.MiddleButtonText = Localization.GetString(Enums.LOCALIZATION_KEY.NO);
             model.MiddleButtonVisibility = Visibility.Visible;
 
@@ -114,7 +114,7 @@ namespace BA.ViewModels
 
             if (parent.IsInstalled)
             {
-                model.MiddleButtonClickedCommand = new RightButtonClickedCommand(model, Result.Ignore);
+                model.MiddleButtonClickedCommand = new MiddleButtonClickedCommand(model, Result.Ignore);
                 model.MiddleButtonText = Localization.GetString(Enums.LOCALIZATION_KEY.IGNORE);
                 model.MiddleButtonVisibility = Visibility.Visible;
             }
@@ -218,7 +218,7 @@ namespace BA.ViewModels
             }
             if (!string.IsNullOrEmpty(middleButtonText))
             {
-                model.MiddleButtonClickedCommand = new RightButtonClickedCommand(model, middleButtonResult);
+                model.MiddleButtonClickedCommand = new MiddleButtonClickedCommand(model, middleButtonResult);
                 model.MiddleButtonText = middleButtonText;
                 model.MiddleButtonVisibility = Visibility.Visible;
             }
