@@ -14,7 +14,7 @@ namespace BA.Tools
         uint nSize, System.IntPtr Arguments);
 
         public const int ERROR_INSTALL_ALREADY_RUNNING = unchecked((int)0x80070652);
-        public const int ERROR_INSTALL_FORBIDEN_BY_SYSTEM_POLICY = unchecked((int)0x80070659);
+        public const int ERROR_INSTALL_FORBIDDEN_BY_SYSTEM_POLICY = unchecked((int)0x80070659);
         public const int ERROR_NOT_ENOUGH_SPACE = unchecked((int)0x80070070);
         public const int ERROR_INSTALL_SERVICE_FAILURE = unchecked((int)0x80070641);
 

@@ -1198,7 +1198,7 @@ namespace BA.ViewModels
                     // alone.
                     switch (args.Status)
                     {
-                        case Hresult.ERROR_INSTALL_FORBIDEN_BY_SYSTEM_POLICY:
+                        case Hresult.ERROR_INSTALL_FORBIDDEN_BY_SYSTEM_POLICY:
                             InspectMsiExecCommands();
                             _errorMessage = new System.ComponentModel.Win32Exception(args.Status).Message;
                             break;
